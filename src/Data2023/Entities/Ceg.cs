@@ -230,7 +230,7 @@ namespace Konverter.Data2023.Entities
         /// get false.
         /// </summary>
         public bool KontirGeneralhatoKimenoSzamlakhoz => (UjegykeFelhasznalo || WujegykeFelhasznalo) &&
-                                                         (KonyvelesFeladasMod == KonyvelesFeladasMod.Vegyes ||
+                                                         (KonyvelesFeladasMod == KonyvelesFeladasMod.Kontirral ||
                                                           KonyvelesFeladasMod == KonyvelesFeladasMod
                                                               .BejovoSzamlakKontirNelkulKimenoSzamlakKontirral);
         /// <summary>
@@ -238,7 +238,7 @@ namespace Konverter.Data2023.Entities
         /// mode where incoming invoices carry contra entries.
         /// </summary>
         public bool KontirGeneralhatoBejovoSzamlakhoz => (UjegykeFelhasznalo || WujegykeFelhasznalo) &&
-                                                         (KonyvelesFeladasMod == KonyvelesFeladasMod.Vegyes ||
+                                                         (KonyvelesFeladasMod == KonyvelesFeladasMod.Kontirral ||
                                                           KonyvelesFeladasMod == KonyvelesFeladasMod
                                                               .KimenoSzamlakKontirNelkulBejovoSzamlakKontirral);
         public bool AutomataBejovoSzamlaLetoltes { get; set; }

@@ -23,8 +23,8 @@ namespace Konverter.Data2023.EntityConfigurations
             Property(x => x.KibocsatasDatuma).HasColumnName("KibocsatasDatuma");
             Property(x => x.BruttoVegosszeg).HasColumnName("BruttoVegosszeg");
             Property(x => x.Devizanem).HasColumnName("Devizanem").HasMaxLength(3);
-            // The raw invoice XML is stored as bytes in an unbounded image column.
-            Property(x => x.Xml).HasColumnName("Xml").HasColumnType("image").IsMaxLength();
+            // The raw invoice XML is stored as bytes in an unbounded blob column.
+            Property(x => x.Xml).HasColumnName("Xml").HasColumnType("blob").IsMaxLength();
             Property(x => x.XmlVerzio).HasColumnName("XmlVerzio");
             Property(x => x.Allapot).HasColumnName("Allapot");
             Property(x => x.MuveletTipus).HasColumnName("Muvelet");

@@ -22,7 +22,7 @@ namespace Konverter.Data2023.EntityConfigurations
             Property(x => x.KibocsatasDatuma).HasColumnName("KibocsatasDatuma");
             Property(x => x.BruttoVegosszeg).HasColumnName("BruttoVegosszeg");
             Property(x => x.Devizanem).HasColumnName("Devizanem").HasMaxLength(3);
-            Property(x => x.Xml).HasColumnName("Xml").HasColumnType("image").IsMaxLength();
+            Property(x => x.Xml).HasColumnName("Xml").HasColumnType("blob").IsMaxLength();
             Property(x => x.XmlVerzio).HasColumnName("XmlVerzio");
             Property(x => x.Allapot).HasColumnName("Allapot");
             Property(x => x.MuveletTipus).HasColumnName("Muvelet");

@@ -1,0 +1,9 @@
+namespace Konverter.Bank.Importer
+{
+    /// <summary>
+    /// A banki kivonatfájlok beolvasója.
+    /// </summary>
+    public class BankImporter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Konverter.BankNext.Model
+{
+    /// <summary>
+    /// Egy választható banki import formátum.
+    /// </summary>
+    public class BankiImportOpcio
+    {
+    }
+}

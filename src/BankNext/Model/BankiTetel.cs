@@ -1,0 +1,9 @@
+namespace Konverter.BankNext.Model
+{
+    /// <summary>
+    /// Egy importált banki tétel.
+    /// </summary>
+    public class BankiTetel
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Konverter.BankNext.Model
+{
+    /// <summary>
+    /// Egy banki tétel és egy nyitott számla közötti pénzügyi teljesítés.
+    /// </summary>
+    public class PenzugyiTeljesites
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Konverter.BankNext.Presenter
+{
+    /// <summary>
+    /// Az automatikus feltöltés ablakának presentere.
+    /// </summary>
+    public class BTAutomataFeltoltesPresenter
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace Konverter.BankNext.Presenter
+{
+    /// <summary>
+    /// A banki tételek feladásának presentere.
+    /// </summary>
+    public class BTFeladasPresenter
+    {
+    }
+}

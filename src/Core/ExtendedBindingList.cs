@@ -1,0 +1,11 @@
+using System.ComponentModel;
+
+namespace Konverter.Core
+{
+    /// <summary>
+    /// A táblázatokhoz kötött lista bővített változata.
+    /// </summary>
+    public class ExtendedBindingList<T> : BindingList<T>
+    {
+    }
+}

@@ -1,0 +1,52 @@
+using System;
+using System.IO;
+using System.Reflection;
+using Konverter.Data;
+using Konverter.Data.Entities;
+using Xunit;
+
+// A program közös adatbázis kapcsolata és beállításai miatt a tesztek egymás után futnak.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Konverter.Tests
+{
+    /// <summary>
+    /// A tesztek közös segédei: saját ideiglenes adatbázis, cégek, és az ablakok privát mezői.
+    /// </summary>
+    internal static class TesztSegito
+    {
+        /// <summary>
+        /// Egy új, még nem létező adatbázisfájlra állítja a programot, és újranyitja a kapcsolatot.
+        /// </summary>
+        public static string UjAdatbazis()
+        {
+            string fajl = Path.Combine(UjMappa(), "Konverter.sdf");
+            Properties.Settings.Default.AdatbazisAllomanyHelye = fajl;
+            KonverterDbContext.Reset();
+            return fajl;
+        }
+
+        public static string UjMappa()
+        {
+            string mappa = Path.Combine(Path.GetTempPath(), "konverter-teszt-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mappa);
+            return mappa;
+        }
+
+        /// <summary>
+        /// Új céget ment a közös adatbázisba.
+        /// </summary>
+        public static Ceg UjCeg(string id, string nev = "Teszt Kft.")
+        {
+            var ceg = new Ceg { Id = id, Nev = nev, Adoszam = "12345678-2-42", TevesUtalas = "3841" };
+            KonverterDbContext.GetDb().Cegek.Add(ceg);
+            KonverterDbContext.GetDb().SaveChanges();
+            return ceg;
+        }
+
+        public static T Mezo<T>(object objektum, string nev)
+        {
+            return (T)objektum.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objektum);
+        }
+    }
+}

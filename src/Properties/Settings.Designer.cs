@@ -56,5 +56,13 @@ namespace Konverter.Properties
             get => (string)this["AdatbazisAllomanyHelye"];
             set => this["AdatbazisAllomanyHelye"] = value;
         }
+
+        /// <summary>
+        /// Az online számla szolgáltatás címe; a Konverter.exe.config applicationSettings része
+        /// írhatja felül.
+        /// </summary>
+        [System.Configuration.ApplicationScopedSetting]
+        [System.Configuration.DefaultSettingValue("https://api.onlineszamla.nav.gov.hu/invoiceService/v3")]
+        public string OnlineSzamlaSzolgaltatasCime => (string)this["OnlineSzamlaSzolgaltatasCime"];
     }
 }

@@ -14,27 +14,6 @@ namespace Konverter.Tests
 {
     public class OszrTests
     {
-        private static readonly string[] SzamlaMezok = { "SZAMLA", "BIZSZAM", "ADOSZAM" };
-
-        /// <summary>
-        /// A NAV kapcsolattal rendelkező cég, üres KULBESZ.DBF-fel és a megadott BESZ.DBF rekordokkal.
-        /// </summary>
-        private static Ceg KapcsolattalRendelkezoCeg(params (bool torolt, string[] ertekek)[] beszRekordok)
-        {
-            UjAdatbazis();
-            var ceg = UjCeg("001");
-            ceg.Meghajto = UjMappa();
-            ceg.CegKodjaKonyvelesben = "ELS";
-            ceg.KommunikacioNavRendszerrel = true;
-            ceg.TechnikaiFelhNev = NavHelyettesito.Login;
-            ceg.TechnikaiFelhJelszo = NavHelyettesito.Jelszo;
-            ceg.Alairokulcs = NavHelyettesito.Alairokulcs;
-            KonverterDbContext.GetDb().SaveChanges();
-            NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "BESZ.DBF"), SzamlaMezok, beszRekordok);
-            NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "kulbesz.dbf"), SzamlaMezok);
-            return ceg;
-        }
-
         private static BejovoSzamlakLetolteseModel Letoltes(Ceg ceg, string cim)
         {
             var model = new BejovoSzamlakLetolteseModel(new OszrHttpClient(ceg, cim), ceg, new KonyvelesbolAtvettAdatok(ceg));

@@ -44,6 +44,27 @@ namespace Konverter.Tests
             return ceg;
         }
 
+        private static readonly string[] SzamlaMezok = { "SZAMLA", "BIZSZAM", "ADOSZAM" };
+
+        /// <summary>
+        /// A NAV kapcsolattal rendelkező cég, üres KULBESZ.DBF-fel és a megadott BESZ.DBF rekordokkal.
+        /// </summary>
+        public static Ceg KapcsolattalRendelkezoCeg(params (bool torolt, string[] ertekek)[] beszRekordok)
+        {
+            UjAdatbazis();
+            var ceg = UjCeg("001");
+            ceg.Meghajto = UjMappa();
+            ceg.CegKodjaKonyvelesben = "ELS";
+            ceg.KommunikacioNavRendszerrel = true;
+            ceg.TechnikaiFelhNev = NavHelyettesito.Login;
+            ceg.TechnikaiFelhJelszo = NavHelyettesito.Jelszo;
+            ceg.Alairokulcs = NavHelyettesito.Alairokulcs;
+            KonverterDbContext.GetDb().SaveChanges();
+            NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "BESZ.DBF"), SzamlaMezok, beszRekordok);
+            NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "kulbesz.dbf"), SzamlaMezok);
+            return ceg;
+        }
+
         public static T Mezo<T>(object objektum, string nev)
         {
             return (T)objektum.GetType().GetField(nev, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(objektum);

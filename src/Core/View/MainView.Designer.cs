@@ -19,6 +19,14 @@ namespace Konverter.Core.View
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.tsmiBank = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiKilepes = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAutomata = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBejovoBe = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBejovoKi = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiKimenoBe = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiKimenoKi = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPenztargepBe = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiPenztargepKi = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiAutomataNaplo = new System.Windows.Forms.ToolStripMenuItem();
             this.dgvCegek = new System.Windows.Forms.DataGridView();
             this.IdColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.NevColumn = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -39,6 +47,7 @@ namespace Konverter.Core.View
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiBank,
+            this.tsmiAutomata,
             this.tsmiKilepes});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
@@ -50,6 +59,61 @@ namespace Konverter.Core.View
             this.tsmiBank.Name = "tsmiBank";
             this.tsmiBank.Text = "Bank";
             this.tsmiBank.Click += new System.EventHandler(this.TsmiBank_Click);
+            // 
+            // tsmiAutomata
+            // 
+            this.tsmiAutomata.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.tsmiBejovoBe,
+            this.tsmiBejovoKi,
+            this.tsmiKimenoBe,
+            this.tsmiKimenoKi,
+            this.tsmiPenztargepBe,
+            this.tsmiPenztargepKi,
+            this.tsmiAutomataNaplo});
+            this.tsmiAutomata.Name = "tsmiAutomata";
+            this.tsmiAutomata.Text = "Automata letöltés";
+            // 
+            // tsmiBejovoBe
+            // 
+            this.tsmiBejovoBe.Name = "tsmiBejovoBe";
+            this.tsmiBejovoBe.Text = "Bejövő számlák letöltése: be";
+            this.tsmiBejovoBe.Click += new System.EventHandler(this.TsmiBejovoBe_Click);
+            // 
+            // tsmiBejovoKi
+            // 
+            this.tsmiBejovoKi.Name = "tsmiBejovoKi";
+            this.tsmiBejovoKi.Text = "Bejövő számlák letöltése: ki";
+            this.tsmiBejovoKi.Click += new System.EventHandler(this.TsmiBejovoKi_Click);
+            // 
+            // tsmiKimenoBe
+            // 
+            this.tsmiKimenoBe.Name = "tsmiKimenoBe";
+            this.tsmiKimenoBe.Text = "Kimenő számlák letöltése: be";
+            this.tsmiKimenoBe.Click += new System.EventHandler(this.TsmiKimenoBe_Click);
+            // 
+            // tsmiKimenoKi
+            // 
+            this.tsmiKimenoKi.Name = "tsmiKimenoKi";
+            this.tsmiKimenoKi.Text = "Kimenő számlák letöltése: ki";
+            this.tsmiKimenoKi.Click += new System.EventHandler(this.TsmiKimenoKi_Click);
+            // 
+            // tsmiPenztargepBe
+            // 
+            this.tsmiPenztargepBe.Name = "tsmiPenztargepBe";
+            this.tsmiPenztargepBe.Text = "Pénztárgép adatok letöltése: be";
+            this.tsmiPenztargepBe.Click += new System.EventHandler(this.TsmiPenztargepBe_Click);
+            // 
+            // tsmiPenztargepKi
+            // 
+            this.tsmiPenztargepKi.Name = "tsmiPenztargepKi";
+            this.tsmiPenztargepKi.Text = "Pénztárgép adatok letöltése: ki";
+            this.tsmiPenztargepKi.Click += new System.EventHandler(this.TsmiPenztargepKi_Click);
+            // 
+            // tsmiAutomataNaplo
+            // 
+            this.tsmiAutomataNaplo.Name = "tsmiAutomataNaplo";
+            this.tsmiAutomataNaplo.Text = "Napló és letöltés";
+            this.tsmiAutomataNaplo.Click += new System.EventHandler(this.TsmiAutomataNaplo_Click);
             // 
             // tsmiKilepes
             // 
@@ -153,6 +217,14 @@ namespace Konverter.Core.View
         private System.Windows.Forms.MenuStrip menuStrip;
         private System.Windows.Forms.ToolStripMenuItem tsmiBank;
         private System.Windows.Forms.ToolStripMenuItem tsmiKilepes;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAutomata;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBejovoBe;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBejovoKi;
+        private System.Windows.Forms.ToolStripMenuItem tsmiKimenoBe;
+        private System.Windows.Forms.ToolStripMenuItem tsmiKimenoKi;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPenztargepBe;
+        private System.Windows.Forms.ToolStripMenuItem tsmiPenztargepKi;
+        private System.Windows.Forms.ToolStripMenuItem tsmiAutomataNaplo;
         private System.Windows.Forms.DataGridView dgvCegek;
         private System.Windows.Forms.DataGridViewTextBoxColumn IdColumn;
         private System.Windows.Forms.DataGridViewTextBoxColumn NevColumn;

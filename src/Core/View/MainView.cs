@@ -1,7 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.Data.Entity;
+using System.Linq;
 using System.Windows.Forms;
 using Konverter.Bank;
+using Konverter.Core.Model;
+using Konverter.Core.Presenter;
 using Konverter.Data;
 using Konverter.Data.Entities;
 
@@ -10,7 +14,7 @@ namespace Konverter.Core.View
     /// <summary>
     /// A főablak: az adatbázis cégei, és a menü, amelyből a kijelölt cég ablakai nyílnak.
     /// </summary>
-    public partial class MainView : Form, IMainView
+    public partial class MainView : Form, IMainView, ICegekView
     {
         public MainView()
         {
@@ -18,12 +22,20 @@ namespace Konverter.Core.View
             Font = GlobalSettings.Instance.Font;
             dgvCegek.DoubleBuffered(true);
             CegekBetoltese();
+            AutomataLetoltesWorker.Instance.CompletedEvent += AutomataLetoltesBefejezodott;
         }
+
+        public CegekPresenter Presenter { get; set; }
 
         /// <summary>
         /// A táblázatban kijelölt cég.
         /// </summary>
         public Ceg KijeloltCeg => dgvCegek.CurrentRow?.DataBoundItem as Ceg;
+
+        /// <summary>
+        /// A táblázatban kijelölt összes cég.
+        /// </summary>
+        public List<Ceg> KijeloltCegek => dgvCegek.SelectedRows.Cast<DataGridViewRow>().Select(r => (Ceg)r.DataBoundItem).ToList();
 
         /// <summary>
         /// A közös adatbázis kapcsolat cégeit köti a táblázathoz.
@@ -32,6 +44,7 @@ namespace Konverter.Core.View
         {
             KonverterDbContext.GetDb().Cegek.Load();
             bindingSource.DataSource = KonverterDbContext.GetDb().Cegek.Local.ToBindingList();
+            new CegekPresenter(this, new CegekModel(KonverterDbContext.GetDb()));
         }
 
         public void MenuEngedelyezese()
@@ -44,6 +57,47 @@ namespace Konverter.Core.View
             tsslAutomataLetoltes.Text = string.Empty;
         }
 
+        public void GridFrissitese()
+        {
+            bindingSource.ResetBindings(false);
+        }
+
+        public void UzenetMegjelenitese(string szoveg, bool figyelmeztetes = false)
+        {
+            Uzenetablak.Uzenet(szoveg, figyelmeztetes);
+        }
+
+        public void HibauzenetMegjelenitese(string szoveg)
+        {
+            Uzenetablak.Hiba(szoveg);
+        }
+
+        public bool KerdesMegjelenitese(string szoveg, bool kivalasztvaIgenGomb = true)
+        {
+            return Uzenetablak.Kerdes(szoveg, kivalasztvaIgenGomb);
+        }
+
+        public void AutomataLetoltesFolyamatbanUzenetMegjelenitese()
+        {
+            Uzenetablak.AutomataLetoltesFolyamatban();
+        }
+
+        public void CursorBeallitasa(bool varakozik)
+        {
+            Cursor = varakozik ? Cursors.WaitCursor : Cursors.Default;
+        }
+
+        private void AutomataLetoltesBefejezodott()
+        {
+            tsslAutomataLetoltes.Text = "Az automatikus letöltés befejeződött.";
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            AutomataLetoltesWorker.Instance.CompletedEvent -= AutomataLetoltesBefejezodott;
+            base.OnFormClosed(e);
+        }
+
         private void TsmiBank_Click(object sender, EventArgs e)
         {
             if (KijeloltCeg == null)
@@ -51,6 +105,19 @@ namespace Konverter.Core.View
                 return;
             }
             new BankFeldolgozasaView(this, KijeloltCeg).Show();
+        }
+
+        private void TsmiBejovoBe_Click(object sender, EventArgs e) => Presenter.AutomataBejovoSzamlaLetoltesBeallitasa(true);
+        private void TsmiBejovoKi_Click(object sender, EventArgs e) => Presenter.AutomataBejovoSzamlaLetoltesBeallitasa(false);
+        private void TsmiKimenoBe_Click(object sender, EventArgs e) => Presenter.AutomataKimenoSzamlaLetoltesBeallitasa(true);
+        private void TsmiKimenoKi_Click(object sender, EventArgs e) => Presenter.AutomataKimenoSzamlaLetoltesBeallitasa(false);
+        private void TsmiPenztargepBe_Click(object sender, EventArgs e) => Presenter.AutomataPenztargepAdatLetoltesBeallitasa(true);
+        private void TsmiPenztargepKi_Click(object sender, EventArgs e) => Presenter.AutomataPenztargepAdatLetoltesBeallitasa(false);
+
+        private void TsmiAutomataNaplo_Click(object sender, EventArgs e)
+        {
+            menuStrip.Enabled = false;
+            new AutomataPresenter(new AutomataView(this), new AutomataModel(KonverterDbContext.GetDb())).ViewMegjelenitese();
         }
 
         private void TsmiKilepes_Click(object sender, EventArgs e)

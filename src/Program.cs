@@ -1,6 +1,7 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
+using Konverter.Core;
 using Konverter.Core.View;
 using Konverter.Util.Logging;
 
@@ -41,7 +42,13 @@ namespace Konverter
             Naplozas.Beallitas();
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new MainView());
+            var foablak = new MainView();
+            if (Properties.Settings.Default.AutomataLetoltesProgramIndulaskor &&
+                Uzenetablak.Kerdes("Elindítja az automatikus letöltést?"))
+            {
+                AutomataLetoltesWorker.Instance.Elindit();
+            }
+            Application.Run(foablak);
         }
     }
 }

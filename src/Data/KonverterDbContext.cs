@@ -63,13 +63,13 @@ namespace Konverter.Data
         /// <summary>
         /// Az adatbázisfájl: a beállításban megadott, ha van, különben a munkamappában lévő.
         /// </summary>
+        public static string AdatbazisFajl => string.IsNullOrWhiteSpace(Properties.Settings.Default.AdatbazisAllomanyHelye)
+            ? Path.Combine(Segedprogramok.GetWorkFolderPath(), Configurations.DATABASE_FILE_NAME)
+            : Properties.Settings.Default.AdatbazisAllomanyHelye;
+
         private static DbConnection KapcsolatLetrehozasa()
         {
-            string fajl = Properties.Settings.Default.AdatbazisAllomanyHelye;
-            if (string.IsNullOrWhiteSpace(fajl))
-            {
-                fajl = Path.Combine(Segedprogramok.GetWorkFolderPath(), Configurations.DATABASE_FILE_NAME);
-            }
+            string fajl = AdatbazisFajl;
             string kapcsolat = "Data Source=" + fajl + ";" + string.Format("Max Database Size={0}", AdatbazisfajlMaximalisMeret);
             if (!File.Exists(fajl))
             {

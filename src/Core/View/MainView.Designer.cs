@@ -19,6 +19,7 @@ namespace Konverter.Core.View
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.tsmiBank = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiKilepes = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBeallitasok = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAutomata = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBejovoBe = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBejovoKi = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,6 +49,7 @@ namespace Konverter.Core.View
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiBank,
             this.tsmiAutomata,
+            this.tsmiBeallitasok,
             this.tsmiKilepes});
             this.menuStrip.Location = new System.Drawing.Point(0, 0);
             this.menuStrip.Name = "menuStrip";
@@ -114,6 +116,12 @@ namespace Konverter.Core.View
             this.tsmiAutomataNaplo.Name = "tsmiAutomataNaplo";
             this.tsmiAutomataNaplo.Text = "Napló és letöltés";
             this.tsmiAutomataNaplo.Click += new System.EventHandler(this.TsmiAutomataNaplo_Click);
+            // 
+            // tsmiBeallitasok
+            // 
+            this.tsmiBeallitasok.Name = "tsmiBeallitasok";
+            this.tsmiBeallitasok.Text = "Beállítások";
+            this.tsmiBeallitasok.Click += new System.EventHandler(this.TsmiBeallitasok_Click);
             // 
             // tsmiKilepes
             // 
@@ -218,6 +226,7 @@ namespace Konverter.Core.View
         private System.Windows.Forms.ToolStripMenuItem tsmiBank;
         private System.Windows.Forms.ToolStripMenuItem tsmiKilepes;
         private System.Windows.Forms.ToolStripMenuItem tsmiAutomata;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBeallitasok;
         private System.Windows.Forms.ToolStripMenuItem tsmiBejovoBe;
         private System.Windows.Forms.ToolStripMenuItem tsmiBejovoKi;
         private System.Windows.Forms.ToolStripMenuItem tsmiKimenoBe;

@@ -120,6 +120,18 @@ namespace Konverter.Core.View
             new AutomataPresenter(new AutomataView(this), new AutomataModel(KonverterDbContext.GetDb())).ViewMegjelenitese();
         }
 
+        /// <summary>
+        /// A beállítások bezárása után újratölti a cégeket, mert az adatok átvétele új adatbázis
+        /// kapcsolatot nyit.
+        /// </summary>
+        private void TsmiBeallitasok_Click(object sender, EventArgs e)
+        {
+            menuStrip.Enabled = false;
+            var view = new BeallitasokView(this);
+            view.FormClosed += (s, a) => CegekBetoltese();
+            new BeallitasokPresenter(view, new BeallitasokModel()).ViewMegjelenitese();
+        }
+
         private void TsmiKilepes_Click(object sender, EventArgs e)
         {
             Close();

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
+using Konverter.BankNext.Model;
 
 namespace Konverter.Core
 {
@@ -29,6 +30,15 @@ namespace Konverter.Core
         private static string MunkamappaEleresiUtvonala(int ev)
         {
             return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "Konverter" + ev);
+        }
+
+        /// <summary>
+        /// A feladási fejrekord partner mezője: kimenő számlánál vevő (V), bejövőnél szállító (S)
+        /// jelű partnerkód.
+        /// </summary>
+        public static string GeneralNfvsz(string partnerkod, bool kimenoSzamla)
+        {
+            return (kimenoSzamla ? PartnerTipus.V : PartnerTipus.S) + partnerkod;
         }
 
         /// <summary>

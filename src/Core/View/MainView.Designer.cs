@@ -19,6 +19,7 @@ namespace Konverter.Core.View
             this.menuStrip = new System.Windows.Forms.MenuStrip();
             this.tsmiBank = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiKilepes = new System.Windows.Forms.ToolStripMenuItem();
+            this.tsmiBiztonsagiMentes = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBeallitasok = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiAutomata = new System.Windows.Forms.ToolStripMenuItem();
             this.tsmiBejovoBe = new System.Windows.Forms.ToolStripMenuItem();
@@ -48,6 +49,7 @@ namespace Konverter.Core.View
             // 
             this.menuStrip.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.tsmiBank,
+            this.tsmiBiztonsagiMentes,
             this.tsmiAutomata,
             this.tsmiBeallitasok,
             this.tsmiKilepes});
@@ -116,6 +118,12 @@ namespace Konverter.Core.View
             this.tsmiAutomataNaplo.Name = "tsmiAutomataNaplo";
             this.tsmiAutomataNaplo.Text = "Napló és letöltés";
             this.tsmiAutomataNaplo.Click += new System.EventHandler(this.TsmiAutomataNaplo_Click);
+            // 
+            // tsmiBiztonsagiMentes
+            // 
+            this.tsmiBiztonsagiMentes.Name = "tsmiBiztonsagiMentes";
+            this.tsmiBiztonsagiMentes.Text = "Biztonsági mentés";
+            this.tsmiBiztonsagiMentes.Click += new System.EventHandler(this.TsmiBiztonsagiMentes_Click);
             // 
             // tsmiBeallitasok
             // 
@@ -227,6 +235,7 @@ namespace Konverter.Core.View
         private System.Windows.Forms.ToolStripMenuItem tsmiKilepes;
         private System.Windows.Forms.ToolStripMenuItem tsmiAutomata;
         private System.Windows.Forms.ToolStripMenuItem tsmiBeallitasok;
+        private System.Windows.Forms.ToolStripMenuItem tsmiBiztonsagiMentes;
         private System.Windows.Forms.ToolStripMenuItem tsmiBejovoBe;
         private System.Windows.Forms.ToolStripMenuItem tsmiBejovoKi;
         private System.Windows.Forms.ToolStripMenuItem tsmiKimenoBe;

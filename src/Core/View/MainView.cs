@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Konverter.Bank;
 using Konverter.Core.Model;
@@ -16,6 +18,8 @@ namespace Konverter.Core.View
     /// </summary>
     public partial class MainView : Form, IMainView, ICegekView
     {
+        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
+
         public MainView()
         {
             InitializeComponent();
@@ -105,6 +109,36 @@ namespace Konverter.Core.View
                 return;
             }
             new BankFeldolgozasaView(this, KijeloltCeg).Show();
+        }
+
+        /// <summary>
+        /// A kijelölt cég biztonsági mentése a beállított mappába, vagy ha az üres, az adatbázis
+        /// fájl mappájába.
+        /// </summary>
+        private void TsmiBiztonsagiMentes_Click(object sender, EventArgs e)
+        {
+            if (KijeloltCeg == null)
+            {
+                return;
+            }
+            string hely = string.IsNullOrWhiteSpace(Properties.Settings.Default.BiztonsagiMentesHelye)
+                ? Path.GetDirectoryName(Path.GetFullPath(KonverterDbContext.AdatbazisFajl))
+                : Properties.Settings.Default.BiztonsagiMentesHelye;
+            try
+            {
+                CursorBeallitasa(true);
+                new BaseModel(KijeloltCeg).Backup(hely);
+                UzenetMegjelenitese("A biztonsági mentés elkészült: " + hely);
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                HibauzenetMegjelenitese(ex.Message);
+            }
+            finally
+            {
+                CursorBeallitasa(false);
+            }
         }
 
         private void TsmiBejovoBe_Click(object sender, EventArgs e) => Presenter.AutomataBejovoSzamlaLetoltesBeallitasa(true);

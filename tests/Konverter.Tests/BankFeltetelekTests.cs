@@ -61,9 +61,7 @@ namespace Konverter.Tests
                 Mezo<Button>(view, "btnTorol").PerformClick();
 
                 // Escape a Kilépés gombon át zárja az ablakot, és a bank ablak újra használható
-                var msg = new Message();
-                typeof(BankFeltetelTablazatBeallitasaView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(view, new object[] { msg, Keys.Escape });
+                Billentyu(view, Keys.Escape);
                 Assert.True(view.IsDisposed || !view.Visible);
                 Assert.True(bankView.Enabled);
                 bankView.Close();

@@ -27,15 +27,6 @@ namespace Konverter.Tests
             public Felnt Tetel(KontirTetel tetel) => LetrehozFelntElem(tetel, "5", 12);
         }
 
-        private static Ceg KonyvelesiMappavalRendelkezoCeg()
-        {
-            UjAdatbazis();
-            var ceg = UjCeg("001");
-            ceg.Meghajto = UjMappa();
-            ceg.CegKodjaKonyvelesben = "ELS";
-            return ceg;
-        }
-
         private static string Allomany(Ceg ceg, string nev) => Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, nev);
 
         [Fact]

@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using Konverter.Core.Presenter;
 using Konverter.Core.View;
 using Xunit;
+using static Konverter.Tests.TesztSegito;
 
 namespace Konverter.Tests
 {
@@ -41,12 +42,6 @@ namespace Konverter.Tests
                     partnerPresenter.ViewMegjelenitese();
                     return partner;
             }
-        }
-
-        private static void Billentyu(KeresoView view, Keys billentyu)
-        {
-            typeof(KeresoView).GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(view, new object[] { new Message(), billentyu });
         }
 
         [Theory]

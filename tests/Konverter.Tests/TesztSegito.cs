@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Reflection;
+using System.Windows.Forms;
 using Konverter.Data;
 using Konverter.Data.Entities;
 using Xunit;
@@ -44,6 +45,18 @@ namespace Konverter.Tests
             return ceg;
         }
 
+        /// <summary>
+        /// Új adatbázisban egy cég, amelynek könyvelési mappája egy új ideiglenes mappában van.
+        /// </summary>
+        public static Ceg KonyvelesiMappavalRendelkezoCeg()
+        {
+            UjAdatbazis();
+            var ceg = UjCeg("001");
+            ceg.Meghajto = UjMappa();
+            ceg.CegKodjaKonyvelesben = "ELS";
+            return ceg;
+        }
+
         private static readonly string[] SzamlaMezok = { "SZAMLA", "BIZSZAM", "ADOSZAM" };
 
         /// <summary>
@@ -51,10 +64,7 @@ namespace Konverter.Tests
         /// </summary>
         public static Ceg KapcsolattalRendelkezoCeg(params (bool torolt, string[] ertekek)[] beszRekordok)
         {
-            UjAdatbazis();
-            var ceg = UjCeg("001");
-            ceg.Meghajto = UjMappa();
-            ceg.CegKodjaKonyvelesben = "ELS";
+            var ceg = KonyvelesiMappavalRendelkezoCeg();
             ceg.KommunikacioNavRendszerrel = true;
             ceg.TechnikaiFelhNev = NavHelyettesito.Login;
             ceg.TechnikaiFelhJelszo = NavHelyettesito.Jelszo;
@@ -63,6 +73,15 @@ namespace Konverter.Tests
             NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "BESZ.DBF"), SzamlaMezok, beszRekordok);
             NavHelyettesito.Dbf(Path.Combine(ceg.KonyvelesiAllomanyEleresiUtvonala, "kulbesz.dbf"), SzamlaMezok);
             return ceg;
+        }
+
+        /// <summary>
+        /// Egy billentyű leütése az ablakon, ahogy az ablak parancsbillentyűként kapja.
+        /// </summary>
+        public static void Billentyu(Form ablak, Keys billentyu)
+        {
+            ablak.GetType().GetMethod("ProcessCmdKey", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(ablak, new object[] { new Message(), billentyu });
         }
 
         public static T Mezo<T>(object objektum, string nev)

@@ -42,7 +42,8 @@ namespace Konverter.Oszr
             var serializer = new XmlSerializer(typeof(InvoiceDigestType));
             for (var kezdet = tol.Date; kezdet <= ig.Date; kezdet = kezdet.AddDays(LegnagyobbIdoszakNapokban))
             {
-                var veg = kezdet.AddDays(LegnagyobbIdoszakNapokban - 1) < ig.Date ? kezdet.AddDays(LegnagyobbIdoszakNapokban - 1) : ig.Date;
+                var ablakVege = kezdet.AddDays(LegnagyobbIdoszakNapokban - 1);
+                var veg = ablakVege < ig.Date ? ablakVege : ig.Date;
                 int oldal = 1;
                 int oldalakSzama;
                 do

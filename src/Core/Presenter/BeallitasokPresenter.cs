@@ -38,8 +38,8 @@ namespace Konverter.Core.Presenter
             view.BiztonsagiMentesHelye = model.BiztonsagiMentesHelye;
             view.AutomataLetoltesKerdesProgramIndulasakor = model.AutomataLetoltesKerdesProgramIndulasakor;
             view.AtlepettJelolesAnalitikaban = model.AtlepettJelolesAnalitikaban;
-            string adatbazisAllomanyHelye = model.AdatbazisAllomanyHelye();
-            view.AdatbazisAllomanyHelye = adatbazisAllomanyHelye == "" ? KonverterDbContext.AdatbazisFajl : adatbazisAllomanyHelye;
+            // a beállításban megadott fájl, ha van, különben a munkamappában lévő
+            view.AdatbazisAllomanyHelye = KonverterDbContext.AdatbazisFajl;
             view.LicenszTorlesGombEngedelyezve = File.Exists(model.LicencFajlElersiUtvonala);
             ElozoEviDbBeallitasa(model.ElozoEviDbEleresiUtvonala);
             view.Show();

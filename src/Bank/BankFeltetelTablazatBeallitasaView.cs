@@ -59,9 +59,8 @@ namespace Konverter.Bank
             dgvFeltetelek.DoubleBuffered(true);
 
             KonverterDbContext.GetDb().BankiFeltetelek.Where(i => i.CompanyId == ceg.Id).Load();
-            // The grid is bound to the context's Local view, so it shows whatever that shared
-            // context tracks; the filtered Load above only adds this company's rows to it.
-            bindingSource1.DataSource = KonverterDbContext.GetDb().BankiFeltetelek.Local.ToBindingList();
+            // a táblázat a cég saját szabályait mutatja, a korábban betöltött más cégekét nem
+            bindingSource1.DataSource = ceg.BankiFeltetelek.ToBindingList();
             // az aktuális BankView letiltása ideiglenesen
             szuloView.Enabled = false;
             // betűtípus beállítása
@@ -82,8 +81,8 @@ namespace Konverter.Bank
                 ReplacementText = "",
                 Company = ceg
             };
-            // Added through the company's collection rather than the DbSet; SaveChanges detects
-            // it, and it then appears in the grid through the context's Local list.
+            // Added through the company's collection rather than the DbSet; the grid shows it at
+            // once through that collection, and SaveChanges detects it.
             ceg.BankiFeltetelek.Add(ujFeltetel);
             KonverterDbContext.GetDb().SaveChanges();
         }
@@ -127,6 +126,13 @@ namespace Konverter.Bank
         {
             log.Info($"{GetType().Name} bezárása");
             BezarForm();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            // a cég szabálylistája túléli az ablakot, ezért a táblázat leválik róla
+            bindingSource1.DataSource = null;
+            base.OnFormClosed(e);
         }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

@@ -59,6 +59,7 @@ namespace Konverter.Tests
                 }
                 dgv.CurrentCell = dgv.Rows[1].Cells[0];
                 Mezo<Button>(view, "btnTorol").PerformClick();
+                Assert.Equal(1, dgv.Rows.Count);
 
                 // Escape a Kilépés gombon át zárja az ablakot, és a bank ablak újra használható
                 Billentyu(view, Keys.Escape);
@@ -66,12 +67,28 @@ namespace Konverter.Tests
                 Assert.True(bankView.Enabled);
                 bankView.Close();
                 Assert.True(foablak.Enabled);
+
+                // a második cég, majd az újra megnyitott első cég táblázata csak a saját szabályát
+                // mutatja, és a "-" azt törli
+                foreach (var (sor, szabaly) in new[] { (1, "MÁS"), (0, "KÖZÜZEMI") })
+                {
+                    cegek.CurrentCell = cegek.Rows[sor].Cells[0];
+                    Mezo<ToolStripMenuItem>(foablak, "tsmiBank").PerformClick();
+                    bankView = Application.OpenForms.OfType<BankFeldolgozasaView>().Single();
+                    Mezo<Button>(bankView, "btnFeltetelek").PerformClick();
+                    view = Application.OpenForms.OfType<BankFeltetelTablazatBeallitasaView>().Single();
+                    dgv = Mezo<DataGridView>(view, "dgvFeltetelek");
+                    Assert.Equal(szabaly, dgv.Rows.Cast<DataGridViewRow>().Single().Cells["ValueColumn"].Value);
+                    Mezo<Button>(view, "btnTorol").PerformClick();
+                    Assert.Equal(0, dgv.Rows.Count);
+                    view.Close();
+                    bankView.Close();
+                }
             }
 
             using (var ujKapcsolat = new KonverterDbContext())
             {
-                Assert.Equal("KÖZÜZEMI", ujKapcsolat.BankiFeltetelek.Single(f => f.CompanyId == "001").Value);
-                Assert.Equal(2, ujKapcsolat.BankiFeltetelek.Count());
+                Assert.Empty(ujKapcsolat.BankiFeltetelek);
             }
         }
 

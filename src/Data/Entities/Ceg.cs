@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.IO;
 
 namespace Konverter.Data.Entities
@@ -159,6 +160,6 @@ namespace Konverter.Data.Entities
         public string TevesUtalas { get; set; }
         public ICollection<BSzOdaAdat> BejovoSzamlak { get; set; } = new HashSet<BSzOdaAdat>();
         public ICollection<PenztargepTorzs> PenztargepTorzsek { get; set; } = new HashSet<PenztargepTorzs>();
-        public virtual ICollection<BankiFeltetel> BankiFeltetelek { get; set; } = new HashSet<BankiFeltetel>();
+        public virtual ObservableCollection<BankiFeltetel> BankiFeltetelek { get; set; } = new ObservableCollection<BankiFeltetel>();
     }
 }

@@ -28,7 +28,7 @@ namespace Konverter.BankNext.View
 
         void Close();
         void CursorBeallitasa(bool varakozik);
-        void HibauzenetMegjelenitese(string v);
+        void HibauzenetMegjelenitese(string uzenet);
         void JovairasMezoAktivalasa();
         void Show();
         void TerhelesMezoAktivalasa();

@@ -20,7 +20,7 @@ namespace Konverter.Data2023.EntityConfigurations
             Property(p => p.Naplo).HasColumnName("Naplo").HasMaxLength(1).IsRequired();
             // Every account-number column is capped at 8 characters. An account longer than that
             // fails validation when the master is saved.
-            Property(P => P.PenztarFokszam).HasColumnName("PenztarFokszam").HasMaxLength(8).IsRequired();
+            Property(p => p.PenztarFokszam).HasColumnName("PenztarFokszam").HasMaxLength(8).IsRequired();
             Property(p => p.BankkartyaFokszam).HasColumnName("BankkartyaFokszam").HasMaxLength(8).IsRequired();
             Property(p => p.UtalvanyFokszam).HasColumnName("UtalvanyFokszam").HasMaxLength(8).IsRequired();
             Property(p => p.EgyebFokszam).HasColumnName("EgyebFokszam").HasMaxLength(8).IsRequired();

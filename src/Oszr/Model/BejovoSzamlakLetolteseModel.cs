@@ -116,7 +116,7 @@ namespace Konverter.Oszr.Model
                 KibocsatasDatuma = szamlaKivonat.KibocsatasDatuma,
                 BruttoVegosszeg = szamlaKivonat.BruttoVegosszeg ?? 0,
                 Devizanem = szamlaKivonat.Devizanem,
-                Xml = ASCIIEncoding.UTF8.GetBytes(szamlaKivonat.Xml),
+                Xml = Encoding.UTF8.GetBytes(szamlaKivonat.Xml),
                 XmlVerzio = XmlVerzio.Nav_3_0,
                 Allapot = OszrAdatAllapot.Letoltott,
                 MuveletTipus = OszrMuveletTipus.Eredeti,
